@@ -43,4 +43,24 @@ public class LevelPickerTests : SceneTest {
 		Assert.Equal(1f, slider.sliderValue);
 		Assert.Equal(2, Application.loadedLevel);
 	}
+
+	[Fact]
+	public void LevelsStayLockedAwayFromNormalSpeedAndHomeGoesBack () {
+		PlayerPrefs.SetInt("PlayerIndex", 11);
+		Time.timeScale = 0.5f;
+		Engine.Step();
+		Assert.True(picker.lock2.activeSelf);
+		picker.button2.SendMessage("OnClick");
+		Assert.False(picker.loadingPanel.activeSelf);
+
+		picker.button1.SendMessage("OnClick");
+		Assert.True(picker.loadingPanel.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(0, PlayerMovement.index);
+		Engine.Step();
+		Assert.False(picker.lock12.activeSelf);
+		picker.homeButton.SendMessage("OnClick");
+		Engine.Step();
+		Assert.Equal("StartMenu", Application.loadedLevelName);
+	}
 }
