@@ -15,7 +15,7 @@ namespace UnityEngine
 		internal readonly AnimationClip clip = new AnimationClip();
 		internal bool playing;
 		public float speed = 1f;
-		public float time;
+		internal float time;
 	}
 
 	public class Animation : Behaviour {

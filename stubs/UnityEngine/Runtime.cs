@@ -9,7 +9,7 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 		public static float timeSinceLevelLoad { get; internal set; }
 		public static float realtimeSinceStartup { get; internal set; }
-		public static int frameCount { get; internal set; }
+		internal static int frameCount { get; set; }
 	}
 
 	public static class PlayerPrefs {
