@@ -32,6 +32,8 @@ public class AnimController : MonoBehaviour {
 			mainCamera.SetActive (true);
 			animCamera.SetActive (false);
 			anim.enabled = false;
+			if (Time.timeScale > 1f)
+				Time.timeScale = 1f;
 		}	
 	}
 

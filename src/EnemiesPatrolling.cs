@@ -53,12 +53,12 @@ public class EnemiesPatrolling : MonoBehaviour {
         plyr = GameObject.FindGameObjectWithTag("Player");
 		audio = transform.GetComponent<AudioSource>();
 		if (gameObject.name == "Terror_L1_Patrolling(Clone)") {
-			animation.GetClip ("Shot_Rifle").wrapMode = WrapMode.Loop;
+			animation.GetClip ("Shot_Rifle").wrapMode = WrapMode.Once;
 			animation.GetClip ("Walk").wrapMode = WrapMode.Loop;
 			animation ["Walk"].speed = 0.8f;
 		} else if (gameObject.name == "Terror_L2_Patrolling(Clone)")
 		{
-			animation.GetClip ("Shot_Rifle").wrapMode = WrapMode.Loop;
+			animation.GetClip ("Shot_Rifle").wrapMode = WrapMode.Once;
 			animation ["Shot_Rifle"].speed = 1.2f;
 			animation.GetClip ("Walk").wrapMode = WrapMode.Loop;
 			animation ["Walk"].speed = 0.8f;
@@ -166,8 +166,8 @@ public class EnemiesPatrolling : MonoBehaviour {
 					}
 					else {
 						// One shot per Shot_Rifle cycle: BulletFire runs only when the clip is not
-						// already playing, which on a looping clip is the first frame after a
-						// stop.
+						// already playing, which on a WrapMode.Once clip is the frame after each
+						// cycle ends.
 						if (!animation.IsPlaying("Shot_Rifle")) 
 						{
 							animation.Play ("Shot_Rifle");

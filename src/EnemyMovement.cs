@@ -216,7 +216,7 @@ public class EnemyMovement : MonoBehaviour {
 			{
 				moving=!moving;
 				transform.LookAt(plyr.transform.position);
-				int x=Random.Range(1,2);
+				int x=Random.Range(1,3);
 				if(x==1)
 				{
 					running =false;

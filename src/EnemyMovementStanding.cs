@@ -42,7 +42,7 @@ public class EnemyMovementStanding : MonoBehaviour {
 		
 		if(gameObject.name == "Terror_L1_Standing(Clone)")
 		{
-			animation.GetClip("Shot_Rifle").wrapMode = WrapMode.Loop;
+			animation.GetClip("Shot_Rifle").wrapMode = WrapMode.Once;
 			animation["Shot_Rifle"].speed = 1.5f;
 			animation.GetClip("Down").wrapMode = WrapMode.Loop;
 		}
@@ -111,8 +111,8 @@ public class EnemyMovementStanding : MonoBehaviour {
 				if(transform.name == "Terror_L1_Standing(Clone)")
 				{
 					transform.collider.enabled = true;
-					// Each restart of the looping rifle clip fires one projectile, so fire rate
-					// follows the clip's playback.
+					// Each restart of the rifle clip (WrapMode.Once) fires one projectile, so fire
+					// rate follows the clip's playback.
 					if(!animation.IsPlaying("Shot_Rifle"))
 					{
 						animation.Play("Shot_Rifle");

@@ -236,7 +236,7 @@ public class EnemyPatrolling : MonoBehaviour {
 			float step = speed * Time.deltaTime;
 		
 			// Picks a cover spot only once per enemy, on the first frame combat starts.
-			if(!moveOnlyOnce && GamePlayController.enemyFiring)
+			if(!moveOnlyOnce && GamePlayController.enemyFiring && !isDead)
 			{
 				moveOnlyOnce = true;
 				endPos = posHandler.changePosition();
@@ -245,7 +245,7 @@ public class EnemyPatrolling : MonoBehaviour {
 				changePosMeth = true;
 			}
 			
-			if(changePosMeth)
+			if(changePosMeth && !isDead)
 			{
 				if(Vector3.Distance(transform.position, endPos.transform.position) > 0.1){
 

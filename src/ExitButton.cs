@@ -19,6 +19,7 @@ public class ExitButton : MonoBehaviour {
 
 	void On_ButtonUp (string buttonName)
 	{
-		Application.LoadLevel ("StartMenu");
+		if (buttonName == name)
+			Application.LoadLevel ("StartMenu");
 	}
 }

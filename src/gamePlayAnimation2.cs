@@ -38,6 +38,8 @@ public class gamePlayAnimation2 : MonoBehaviour {
 			mainCamera.SetActive(true);
 			animCamera.SetActive(false);
 			anim.enabled = false;
+			if (Time.timeScale > 1f)
+				Time.timeScale = 1f;
 		}
 	}
 

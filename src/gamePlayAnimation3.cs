@@ -37,6 +37,8 @@ public class gamePlayAnimation3 : MonoBehaviour {
 			mainCamera.SetActive(true);
 			animCamera.SetActive(false);
 			anim.enabled = false;
+			if (Time.timeScale > 1f)
+				Time.timeScale = 1f;
 		}
 	}
 	

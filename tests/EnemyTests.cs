@@ -46,6 +46,7 @@ public class EnemyTests : SceneTest {
 
 		Engine.Run(1.2f);
 		Assert.True(Travelled(enemy, 5f) <= 0.1f);
+		RunUntil(() => enemy.pro != null, 5f);
 		Assert.True(enemy.collider.enabled);
 		Assert.True(enemy.animation.IsPlaying("Shot_Rifle"));
 		Projectile projectile = enemy.pro.GetComponent<Projectile>();
@@ -60,13 +61,13 @@ public class EnemyTests : SceneTest {
 	public void MovingEnemyFiresOncePerClipThenCrouchesUntilItDies () {
 		Arena(5f);
 		EnemyMovement enemy = Enemy<EnemyMovement>("Terror_L2_Moving(Clone)");
-		Engine.Run(1.6f);
+		RunUntil(() => enemy.pro != null, 6f);
 		GameObject firstShot = enemy.pro;
 		Assert.NotNull(firstShot);
 		Engine.Run(0.7f);
 		Assert.NotSame(firstShot, enemy.pro);
 
-		Engine.Run(2f);
+		RunUntil(() => !enemy.collider.enabled, 5f);
 		Assert.False(enemy.collider.enabled);
 		Assert.True(enemy.animation.IsPlaying("Down"));
 		enemy.gameObject.SendMessage("IsDeadTrue");
@@ -89,8 +90,11 @@ public class EnemyTests : SceneTest {
 		enemy.transform.position = new Vector3(9f, 0f, 9f);
 		Engine.Step();
 		Assert.Equal(0f, Travelled(enemy, 3f));
+		GameObject firstShot = enemy.pro;
+		Engine.Run(1f);
+		Assert.NotSame(firstShot, enemy.pro);
 
-		Engine.Run(5f);
+		Engine.Run(4f);
 		Assert.True(enemy.animation.IsPlaying("Down"));
 		Assert.False(enemy.collider.enabled);
 	}
@@ -164,6 +168,9 @@ public class EnemyTests : SceneTest {
 		Assert.True(Travelled(enemy, 5f) <= 0.1f);
 		Assert.NotNull(enemy.pro);
 		Assert.True(enemy.animation.IsPlaying("Shot_Rifle"));
+		GameObject firstShot = enemy.pro;
+		Engine.Run(1.1f);
+		Assert.NotSame(firstShot, enemy.pro);
 	}
 
 	[Fact]
@@ -182,7 +189,10 @@ public class EnemyTests : SceneTest {
 		Engine.Run(5f);
 		Assert.False(l1.running);
 		Assert.Null(l1.pro);
-		Assert.NotNull(l2.pro);
+		GameObject l2Shot = l2.pro;
+		Assert.NotNull(l2Shot);
+		Engine.Run(1f);
+		Assert.NotSame(l2Shot, l2.pro);
 	}
 
 	[Fact]
@@ -255,6 +265,7 @@ public class EnemyTests : SceneTest {
 		Engine.Step();
 		Assert.Equal("", label.text);
 
+		Vector3 shotAt = enemy.transform.position;
 		head.SendMessage("ApplyDamageCalled");
 		Engine.Step();
 		Assert.Equal("EXCELLENT SHOT COMMANDO", label.text);
@@ -262,6 +273,7 @@ public class EnemyTests : SceneTest {
 		Assert.True(enemy.animation.IsPlaying("Death"));
 		Engine.Run(1.1f);
 		Assert.Equal("", label.text);
+		Assert.Equal(0f, Vector3.Distance(shotAt, enemy.transform.position));
 	}
 
 	[Fact]

@@ -79,6 +79,11 @@ public class HudTests : SceneTest {
 		GameObject button = Make("Exit");
 		button.AddComponent<EasyButton>();
 		button.AddComponent<ExitButton>();
+		GameObject fire = Make("Fire");
+		fire.AddComponent<EasyButton>();
+		fire.SendMessage("OnMouseUp");
+		Engine.Step();
+		Assert.Null(Application.loadedLevelName);
 		button.SendMessage("OnMouseUp");
 		Engine.Step();
 		Assert.Equal("StartMenu", Application.loadedLevelName);

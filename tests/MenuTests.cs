@@ -101,6 +101,8 @@ public class MenuTests : SceneTest {
 		intro.gameObject.SendMessage("animControl");
 		Assert.Equal(15f, Time.timeScale);
 		Assert.False(animator.enabled);
+		Engine.Step();
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	static T LevelIntro<T> () where T : MonoBehaviour {
@@ -141,6 +143,17 @@ public class MenuTests : SceneTest {
 			Assert.True(Part(intro, "mainCamera").activeSelf);
 			Assert.False(Part(intro, "animCamera").activeSelf);
 			Assert.False(intro.GetComponent<Animator>().enabled);
+		}
+
+		// An intro sped up by animControl and not skipped ends at normal speed.
+		foreach (MonoBehaviour intro in new MonoBehaviour[] { two, three }) {
+			LevelController.canStart2 = intro == two;
+			LevelController.canStart3 = intro == three;
+			GamePlayController.currentTime = GamePlayController.currentTime1 = Time.timeSinceLevelLoad;
+			intro.gameObject.SendMessage("animControl");
+			Assert.Equal(15f, Time.timeScale);
+			Engine.Run(1f);
+			Assert.Equal(1f, Time.timeScale);
 		}
 	}
 

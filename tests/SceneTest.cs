@@ -20,6 +20,11 @@ public abstract class SceneTest {
 		return go;
 	}
 
+	// Steps frame by frame until done holds, for at most that many seconds.
+	protected static void RunUntil (System.Func<bool> done, float seconds) {
+		for (float t = 0f; t < seconds && !done(); t += 0.02f) Engine.Step();
+	}
+
 	protected static void Set (object target, string field, object value) {
 		target.GetType().GetField(field).SetValue(target, value);
 	}
