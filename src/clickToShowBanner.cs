@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class clickToShowBanner : MonoBehaviour {
 
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 
 	// Use this for initialization
 	void Start () {
-		x = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		admob = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
 	void OnMouseDown() {
-		x.showBanner();
+		admob.showBanner();
 		guiText.text = (0.3 * Screen.width) + " " + (0.3 * Screen.height);
 	}
 }

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class clickToShowMargin : MonoBehaviour {
 
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 
 	// Use this for initialization
 	void Start () {
-		x = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		admob = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
 	void OnMouseDown() {
-		x.setMargins(0.3f, 0.3f);
+		admob.setMargins(0.3f, 0.3f);
 	}
 }

@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class clickToShowMarginAndThenAlign : MonoBehaviour {
 
-	private AdmobVNTIS x;
+	private AdmobVNTIS admob;
 	
 	// Use this for initialization
 	void Start () { 
-		x = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		admob = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
 	void OnMouseDown() {
-		x.setMargins(0.1f, 0.0f);
+		admob.setMargins(0.1f, 0.0f);
 		AdmobVNTIS.Rules[] bottomRules = {AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM};
-		x.setRules(bottomRules, 1);             
+		admob.setRules(bottomRules, 1);             
 	}
 }

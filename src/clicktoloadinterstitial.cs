@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class clicktoloadinterstitial : MonoBehaviour {
 
-	private AdmobVNTIS_Interstitial x;
+	private AdmobVNTIS_Interstitial interstitial;
 
 	void Start () {
-		x = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+		interstitial = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
 	}
 	
 	void OnMouseDown() {
-		x.showInterstitial();
+		interstitial.showInterstitial();
 	}
 }
