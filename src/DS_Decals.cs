@@ -9,7 +9,6 @@ public class DS_Decals : Decals
 	/// </summary>
 	protected override DecalsMeshRenderer AddDecalsMeshRendererComponentToGameObject( GameObject a_GameObject )
 	{
-		DecalsMeshRenderer result = a_GameObject.AddComponent<DS_DecalsMeshRenderer>();
-		return result;
+		return a_GameObject.AddComponent<DS_DecalsMeshRenderer>();
 	}
 }

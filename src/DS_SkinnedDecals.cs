@@ -9,7 +9,6 @@ public class DS_SkinnedDecals : SkinnedDecals
 	/// </summary>
 	protected override SkinnedDecalsMeshRenderer AddSkinnedDecalsMeshRendererComponentToGameObject( GameObject a_GameObject )
 	{
-		SkinnedDecalsMeshRenderer result = a_GameObject.AddComponent<DS_SkinnedDecalsMeshRenderer>();
-		return result;
+		return a_GameObject.AddComponent<DS_SkinnedDecalsMeshRenderer>();
 	}
 }
